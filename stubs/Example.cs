@@ -1,0 +1,24 @@
+// The start: plays Unity's part for one frame of BlurEffect and prints its draws.
+using System;
+using System.Reflection;
+using UnityEngine;
+
+static class Example {
+    public static void Call(object target, string message, params object[] args) =>
+        target.GetType().GetMethod(message, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(target, args);
+
+    static void Main(string[] args) {
+        int width = int.Parse(args[0]), height = int.Parse(args[1]);
+        var effect = new BlurEffect();
+        if (args.Length > 4)
+        {
+            effect.Sample = int.Parse(args[2]);
+            effect.Spread = float.Parse(args[3]);
+            effect.Iteration = int.Parse(args[4]);
+        }
+        Call(effect, "Start");
+        Call(effect, "OnRenderImage", new RenderTexture(width, height, 0), new RenderTexture(width, height, 0));
+        Graphics.Log.ForEach(Console.WriteLine);
+        Console.WriteLine($"temporaries held: {RenderTexture.Held}");
+    }
+}
