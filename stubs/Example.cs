@@ -8,7 +8,6 @@ static class Example {
         target.GetType().GetMethod(message, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(target, args);
 
     static void Main(string[] args) {
-        int width = int.Parse(args[0]), height = int.Parse(args[1]);
         var effect = new BlurEffect();
         if (args.Length > 4)
         {
@@ -17,7 +16,8 @@ static class Example {
             effect.Iteration = int.Parse(args[4]);
         }
         Call(effect, "Start");
-        Call(effect, "OnRenderImage", new RenderTexture(width, height, 0), new RenderTexture(width, height, 0));
+        RenderTexture Frame() => new(int.Parse(args[0]), int.Parse(args[1]), 0);
+        Call(effect, "OnRenderImage", Frame(), Frame());
         Graphics.Log.ForEach(Console.WriteLine);
         Console.WriteLine($"temporaries held: {RenderTexture.Held}");
     }
