@@ -37,7 +37,7 @@ public class BlurEffect : MonoBehaviour {
 
     void OnRenderImage(RenderTexture src, RenderTexture dest) {
 
-        if (BlurShader != null)
+        if (BlurMaterial != null)
         {
             src.filterMode = FilterMode.Bilinear;
 
