@@ -43,7 +43,7 @@ public class BlurEffect : MonoBehaviour {
 
             // With Sample 4 the scale factor is 1/16, so a 1920x1080 source becomes a 120x67
             // target and _Sample starts at Spread/16.
-            float RTScaleFactor = 1.0f / (1.0f * (1 << Sample));
+            float RTScaleFactor = 1.0f / (1 << Sample);
             int rtW = src.width >> Sample;
             int rtH = src.height >> Sample;
             BlurMaterial.SetFloat("_Sample", RTScaleFactor * Spread);
